@@ -234,7 +234,7 @@ namespace Inlämningsuppgift3ConsoleV2
                             if (GetCurrentLocation().ItemsInRoom.Contains(GetLocationItemByName("BOOK")))
                             {
                                 MyPlayer.Inventory.Add(GetLocationItemByName("BOOK"));
-                                response = ("You picked up a " + GetInventoryItemByName("BOOK").ItemDescription + " " +
+                                response = ("You picked up " + GetInventoryItemByName("BOOK").ItemDescription + " " +
                                     GetInventoryItemByName("BOOK").ItemName.ToLower() + ".");
 
                                 GetCurrentLocation().ItemsInRoom.Remove(GetLocationItemByName("BOOK"));
@@ -381,11 +381,10 @@ namespace Inlämningsuppgift3ConsoleV2
                         {
                             if (GetCurrentLocation().LocationName == "bathroom")
                             {
-                                // Only TOOTHBRUSH and BRUSH are tested for word order. With
-                                // TOOTHBRUSHES alone both are -1, which is less than the index of
-                                // KIDS, so this branch runs.
-                                if (UserCommands.IndexOf("TOOTHBRUSH") < UserCommands.IndexOf("KIDS") ||
-                                    UserCommands.IndexOf("BRUSH") < UserCommands.IndexOf("KIDS"))
+                                // The word order is tested on the first brush word that was typed,
+                                // in any of its three spellings, so KIDS typed first is refused.
+                                if (UserCommands.FindIndex(x => x == "TOOTHBRUSHES" || x == "TOOTHBRUSH" ||
+                                    x == "BRUSH") < UserCommands.IndexOf("KIDS"))
                                 {
                                     response = (CompleteTask
                                         ("Good job! You just saved the kids from rottening teeth issues!" +
