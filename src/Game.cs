@@ -23,10 +23,9 @@ namespace Inlämningsuppgift3ConsoleV2
         //Takes the users inputs and answers accordingly.
         public string UserInput(string input)
         {
-            string i = input.ToUpper();
             // Words are split on single spaces only, so a double space gives an empty word and
             // shifts the positions that USE and GO rely on.
-            UserCommands = i.Split(' ').ToList();
+            UserCommands = input.ToUpper().Split(' ').ToList();
             string response = "Unknown command. Type \"help\" if you want some keywords to use.";
 
             // An empty line still yields one empty word, so this index is always present and falls
