@@ -560,10 +560,9 @@ namespace Inlämningsuppgift3ConsoleV2
         /// </summary>
         public void GetTasks(Location location) //Fills up the list of tasks
         {
-            string tasks = location.LocationTask;
-            if (!(Tasks.Contains(tasks)) && (location.LocationTaskIsFinished == false))
+            if (!(Tasks.Contains(location.LocationTask)) && (location.LocationTaskIsFinished == false))
             {
-                Tasks.Add(tasks);
+                Tasks.Add(location.LocationTask);
             }
 
             else
@@ -579,7 +578,6 @@ namespace Inlämningsuppgift3ConsoleV2
         /// </summary>
         public string CompleteTask(string taskMessage, string item1, string item2 = null )
         {
-            string response = taskMessage;
             Tasks.Remove(GetCurrentLocation().LocationTask);
             GetCurrentLocation().LocationTaskIsFinished = true;
             // The location lookup returns an unlisted blank Item when the name is missing, so
@@ -587,7 +585,7 @@ namespace Inlämningsuppgift3ConsoleV2
             GetCurrentLocation().ItemsInRoom.Remove(GetLocationItemByName(item1));
             GetCurrentLocation().ItemsInRoom.Remove(GetLocationItemByName(item2));
 
-            return response;
+            return taskMessage;
         }
 
         public string LookAtLocation()
